@@ -89,8 +89,7 @@ namespace RollForInitiative
 
         private void nextButton_Click(object sender, EventArgs e)
         {
-            // Going from pass 0 to 1 here and then letting nextPlayer wrap the index to 0
-            // increments Pass a second time on the very first click.
+            // The first click starts the fight at pass 1.
             if (game1.Pass == 0)
                 game1.Pass += 1;
 
@@ -117,8 +116,8 @@ namespace RollForInitiative
             if (npc1)
             {
                 d1 = (int)diceSpin.Value;
-                // The score is base + one d6 + the dice spin value. With base 8, a die showing 4
-                // and 2 on the spin, the result is 14.
+                // The score is base + as many d6 as the dice spin shows. With base 8, 2 on the
+                // spin and dice showing 4 and 3, the result is 15.
                 i1 = game1.findInit(b1,d1);
             }
             else
@@ -461,8 +460,7 @@ namespace RollForInitiative
             // existing game1 is subscribed a second time.
             subscribeToEvents();
             game1.sortPlayers();
-            // setInitPassLabel raises Pass to at least 1, so the check below sees 0 only if that
-            // event path leaves Pass unchanged.
+            // Pass is still 0 only when the saved fight had not started yet.
             game1.setInitPassLabel();  //after load, initiative/pass labels need to be set
 
             if (game1.Pass == 0)

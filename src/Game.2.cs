@@ -9,7 +9,7 @@ namespace RollForInitiative
     /// serialized state.
     /// </summary>
     [Serializable]
-    public class Game
+    public partial class Game
     {
         [NonSerialized] 
         private static Random rnd = new Random();
@@ -79,8 +79,13 @@ namespace RollForInitiative
 
         public void removePlayer(int x)
         {
-            playerList.RemoveAt(x);
-            sortPlayers();
+            if (x == -1)
+                MessageBox.Show("Please select a player you wish to remove.");
+            else
+            {
+                playerList.RemoveAt(x);
+                sortPlayers();
+            }
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace RollForInitiative
 {
     [Serializable]
-    public class Player: IComparable<Player>
+    public partial class Player: IComparable<Player>
     {
         public string Name { get; set; }
         public int BaseInit { get; set; }
@@ -42,20 +42,6 @@ namespace RollForInitiative
             ActionTaken = false;
             Overwatch = 0;
             Seize = seize;
-        }
-
-        /// <summary>
-        /// A parameterless constructor, kept private so callers must use one of the others.
-        /// </summary>
-        private Player()
-        { }
-
-        public void converge()
-        {
-            if (Overwatch >= 40)
-            {
-                MessageBox.Show(Name + " has reached convergence at score " + Overwatch + ".", "Convergence");
-            }
         }
 
         public bool isTied(Player c)

@@ -4,15 +4,9 @@ using System.Windows.Forms;
 
 namespace RollForInitiative
 {
-    public class Player
+    public partial class Player
     {
         //fields
-        public string Name;
-        public int BaseInit;
-        public int TotalInit;
-        public int NumOfDice;
-        public int Overwatch;
-        public bool Npc;
         public bool SeeTheFuture;
 
         /// <summary>
@@ -22,27 +16,6 @@ namespace RollForInitiative
         public Player()
         {
             }
-        //Constructor
-        public Player(string name, int init, bool stf)
-        {
-            Name = name;
-            TotalInit = init;
-            SeeTheFuture = stf;
-            Npc = false;
-            BaseInit = init;
-        }
-
-        //Constructor--for NPC
-        public Player(string n, int b, int i, int d, bool s)
-        {
-            Name = n;
-            BaseInit = b;
-            NumOfDice = d;
-            TotalInit = i;
-            SeeTheFuture = s;
-            Npc = true;
-        }
-
         public void converge()
         {
             string message;
