@@ -81,6 +81,7 @@ namespace RollForInitiative
         {
             playerListBox.Items.Clear();
             playerListBox.Items.AddRange(e.List);
+            playerList_SelectedIndexChanged(this, EventArgs.Empty);
         }
 
 
@@ -353,6 +354,7 @@ namespace RollForInitiative
             // converge must run after the increase so that the 40 and 60 thresholds see the new
             // value. At 60 or above it resets the score to 0 and takes 3 from initiative.
             p1.converge();
+            game1.sortPlayers();
             owSpin.Value = 0;
             owLabel.Text = p1.Overwatch.ToString();
         }
@@ -374,14 +376,13 @@ namespace RollForInitiative
             int tmp1 = 0;
             for (int i1 = 0; i1 < 2; i1++)
             {
-                tmp1 += game1.randomNumber(1, 6);  //game, method: random number
+                tmp1 += game1.randomNumber(1, 7);  //game, method: random number
             }
 
             p1.Overwatch += tmp1;
-            owLabel.Text = p1.Overwatch.ToString();
-            // The label is set before converge runs. If converge resets the score to 0, the label
-            // still shows the pre-reset value.
             p1.converge();
+            game1.sortPlayers();
+            owLabel.Text = p1.Overwatch.ToString();
         }
         private void tieInfoButton_Click(object sender, EventArgs e)
         {

@@ -79,6 +79,7 @@ namespace RollForInitiative.Tests
                 Click(form, "removeButton");
 
                 Assert.Equal(new[] { "[20]Alice", "[5]Cid" }, List(form));
+                Assert.False(Enabled(form, "removeButton"));
                 Assert.Equal("Cid", Next(form));
 
                 Select(form, "Alice");
