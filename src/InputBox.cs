@@ -29,10 +29,13 @@ namespace RollForInitiative
 
             buttonOk.Text = "OK";
             buttonOk.DialogResult = DialogResult.OK;
+            buttonCancel.Text = "Cancel";
+            buttonCancel.DialogResult = DialogResult.Cancel;
 
             label.SetBounds(9, 20, 372, 13);
             textBox.SetBounds(12, 36, 372, 20);
             buttonOk.SetBounds(309, 72, 75, 23);
+            buttonCancel.SetBounds(228, 72, 75, 23);
 
             label.AutoSize = true;
             textBox.Anchor = textBox.Anchor | AnchorStyles.Right;
@@ -48,6 +51,7 @@ namespace RollForInitiative
             form.MinimizeBox = false;
             form.MaximizeBox = false;
             form.AcceptButton = buttonOk;
+            form.CancelButton = buttonCancel;
 
             // Validation only runs when OK closes the form; Cancel or the close box skips it.
             if (validation != null) form.FormClosing += delegate (object sender, FormClosingEventArgs e)

@@ -44,6 +44,39 @@ namespace RollForInitiative.Tests
         }
 
         [Fact]
+        public void NewRoundAsksScoresRerollsAndLetsSeizersGoFirst()
+        {
+            Run(form =>
+            {
+                Add(form, "Cal", 7);
+                Add(form, "Pat", 5);
+                AddRolled(form, "Orc", 3, 1);
+                Next(form);
+                Next(form);
+                Next(form);
+                Assert.Equal("Combat Round Complete!", Next(form));
+
+                string acting = null;
+                var seen = Answer(() => acting = Next(form),
+                    Type(""), Press("OK"), Type("abc"), Press("OK"), Type("11"),
+                    Press("Cancel"),
+                    Press("Yes"), Seize("Orc"));
+
+                Assert.Equal(new[] {
+                    "New Score", "Validation Error|Value cannot be empty.",
+                    "New Score", "Validation Error|Please enter a valid number.", "New Score",
+                    "New Score",
+                    "Seize the Initiative|Will any combatants be using Seize the Initiative this round?",
+                    "Seize the Initiative" }, seen);
+                Assert.Equal("Orc", acting);
+                Assert.Equal(11, Score(form, "Cal"));
+                Assert.Equal(-5, Score(form, "Pat"));
+                Assert.InRange(Score(form, "Orc"), 4, 9);
+                Assert.Equal("Cal", Next(form));
+            });
+        }
+
+        [Fact]
         public void SeizerNeverSharesATurnWithANonSeizer()
         {
             Run(form =>
