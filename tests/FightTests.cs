@@ -48,12 +48,11 @@ namespace RollForInitiative.Tests
         {
             Run(form =>
             {
-                Add(form, "Cal", 7);
-                Add(form, "Pat", 5);
+                Add(form, "Cal", 12);
+                Add(form, "Pat", 2);
                 AddRolled(form, "Orc", 3, 1);
-                Next(form);
-                Next(form);
-                Next(form);
+                for (int i = 0; i < 5; i++)
+                    Next(form);
                 Assert.Equal("Combat Round Complete!", Next(form));
 
                 string acting = null;
@@ -70,7 +69,7 @@ namespace RollForInitiative.Tests
                     "Seize the Initiative" }, seen);
                 Assert.Equal("Orc", acting);
                 Assert.Equal(11, Score(form, "Cal"));
-                Assert.Equal(-5, Score(form, "Pat"));
+                Assert.Equal(-18, Score(form, "Pat"));
                 Assert.InRange(Score(form, "Orc"), 4, 9);
                 Assert.Equal("Cal", Next(form));
             });

@@ -81,7 +81,7 @@ namespace RollForInitiative.Tests
                 Assert.InRange(int.Parse(Text(form, "owLabel")), 2, 12);
 
                 var rolls = new List<int>();
-                for (int i = 0; i < 100; i++)
+                for (int i = 0; i < 150; i++)
                 {
                     Select(form, "Deck");
                     Click(form, "rebootButton");
