@@ -447,13 +447,19 @@ namespace RollForInitiative
             if (dialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 Stream stream = dialog1.OpenFile();
-                var serializer = new XmlSerializer(typeof(Game));
-                // Deserializing builds a new Game with no event subscribers, so the form's
-                // handlers must be attached again before anything raises an event.
-                game1 = (Game)serializer.Deserialize(stream);
-                stream.Close();
+                try
+                {
+                    var serializer = new XmlSerializer(typeof(Game));
+                    // Deserializing builds a new Game with no event subscribers, so the form's
+                    // handlers must be attached again before anything raises an event.
+                    game1 = (Game)serializer.Deserialize(stream);
+                }
+                finally
+                {
+                    stream.Close();
+                }
             }//if
-            } catch (IOException e1)
+            } catch (Exception e1) when (e1 is IOException || e1 is InvalidOperationException)
             {
                 MessageBox.Show("Unable to load file. " + e1.ToString(), "I/O Error");
             }//catch

@@ -73,6 +73,7 @@ namespace RollForInitiative
             // value is written back even on Cancel, so callers must check the returned
             // DialogResult.
             value = textBox.Text;
+            form.Dispose();
 
             return dialogResult;
         }

@@ -36,6 +36,21 @@ namespace RollForInitiative.Tests
         }
 
         [Fact]
+        public void LoadingAFileThatIsNotAFightSaysSoAndKeepsTheFight()
+        {
+            string path = TempFile();
+            System.IO.File.WriteAllText(path, "not a fight");
+            Run(form =>
+            {
+                Add(form, "Ann", 20);
+                var seen = Answer(() => Menu(form, "File", "Load..."), File(path, "Open"), Press("OK"));
+                Assert.StartsWith("I/O Error|Unable to load file.", seen[1]);
+                Assert.Equal(new[] { "[20]Ann" }, List(form));
+                Assert.Equal("Ann", Next(form));
+            });
+        }
+
+        [Fact]
         public void LoadingAFightNotYetStartedReadiesNextAndNewCombatant()
         {
             string path = TempFile();
