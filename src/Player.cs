@@ -1,52 +1,81 @@
 using System;
-using System.Diagnostics;
 using System.Windows.Forms;
 
 namespace RollForInitiative
 {
-    public partial class Player
+    [Serializable]
+    public partial class Player: IComparable<Player>
     {
-        //fields
-        public bool SeeTheFuture;
+        public string Name { get; set; }
+        public int BaseInit { get; set; }
+        public int TotalInit { get; set; }
+        public bool Npc { get; set; }
+        public bool ActionTaken { get; set; }
+        public int NumOfDice { get; set; }
+        public int Overwatch { get; set; }
+        public bool Seize { get; set; }
 
         /// <summary>
-        /// XmlSerializer needs a public parameterless constructor to rebuild players when a file is
-        /// loaded.
+        /// Builds an NPC, whose score can be rolled from baseInit and diceNumber.
         /// </summary>
-        public Player()
+        public Player(string name, int baseInit, int totalInit, int diceNumber, bool seize)
         {
+            Name = name;
+            BaseInit = baseInit;
+            TotalInit = totalInit;
+            Npc = true;
+            ActionTaken = false;
+            NumOfDice = diceNumber;
+            Overwatch = 0;
+            Seize = seize;
+        }
+
+        /// <summary>
+        /// Builds a player-run combatant; BaseInit and NumOfDice stay 0 because its total is
+        /// entered by hand.
+        /// </summary>
+        public Player(string name, int totalInit, bool seize)
+        {
+            Name = name;
+            TotalInit = totalInit;
+            Npc = false;
+            ActionTaken = false;
+            Overwatch = 0;
+            Seize = seize;
+        }
+
+        public bool isTied(Player c)
+        {
+            return (TotalInit == c.TotalInit);
+        }
+
+        public override string ToString()
+        {
+            return "[" + TotalInit + "]" + Name;
+        }
+
+        /// <summary>
+        /// Combatants seizing the initiative sort before all others; within the same seize status,
+        /// higher TotalInit comes first.
+        /// </summary>
+        public int CompareTo(Player c)
+        {
+            if ((Seize && c.Seize) || (!Seize && !c.Seize))
+            {
+                // Subtracting in reverse gives descending order. Example: 12 against 20 gives 8,
+                // so 20 comes first.
+                int compare = c.TotalInit - TotalInit;
+
+                return compare;
             }
-        public void converge()
-        {
-            string message;
-            string caption;
-            MessageBoxButtons buttons;
-            DialogResult result;
-
-            Debug.WriteLine("Overwatch value: " + this.Overwatch);
-            // At 60 or above, the score is cleared and both base and total drop by 3. The list is
-            // not re-sorted here, so the caller has to re-sort for the order to reflect the
-            // change.
-            if (this.Overwatch >= 60)
+            else if (Seize && !c.Seize)
             {
-                //Display message, GM has to take action.
-                message = "OW has reached or exceeded 60, soft reset is required.  Take action.";
-                caption = "Matrix Alert.";
-                buttons = MessageBoxButtons.OK;
-                result = MessageBox.Show(message, caption, buttons);
-
-                //Soft reset
-                this.Overwatch = 0;
-                this.BaseInit = this.BaseInit - 3;
-                this.TotalInit = this.TotalInit - 3;
-            } else if (this.Overwatch >= 40 && this.Overwatch < 60)
+                return -1;
+            }
+            else
             {
-                //Display a warning message
-                message = "OW is between 40 and 60.  Player must take an additional Complex Action\nand make an OW test with a threshold of 1 or suffer a 3m system reboot.\n\nRemove Topology modifier for this pass.";
-                caption = "Matrix Alert.";
-                buttons = MessageBoxButtons.OK;
-                result = MessageBox.Show(message, caption, buttons);
+                return 1;
             }
         }
-    } //player
-} //namespace
+    }
+}
