@@ -99,7 +99,7 @@ namespace RollForInitiative
             this.playerListBox.Name = "playerListBox";
             this.playerListBox.Size = new System.Drawing.Size(183, 316);
             this.playerListBox.TabIndex = 0;
-            this.playerListBox.SelectedIndexChanged += new System.EventHandler(this.playerList_SelectedIndexChanged);
+            this.playerListBox.SelectedIndexChanged += new System.EventHandler(this.playerListBox_SelectedIndexChanged);
             // 
             // newPlayerButton
             // 
@@ -203,7 +203,7 @@ namespace RollForInitiative
             this.addButton.TabIndex = 12;
             this.addButton.Text = "Add";
             this.addButton.UseVisualStyleBackColor = true;
-            this.addButton.Click += new System.EventHandler(this.button12_Click);
+            this.addButton.Click += new System.EventHandler(this.addButton_Click);
             // 
             // totalSpin
             // 

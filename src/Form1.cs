@@ -24,7 +24,7 @@ namespace RollForInitiative
 
         private void subscribeToEvents()
         {
-            game1.EnableButton += OnEnableNextButton;
+            game1.EnableButton += OnEnableButton;
             game1.ChangeLabel += OnChangeLabel;
             game1.SetList += OnSetList;
         }
@@ -61,7 +61,7 @@ namespace RollForInitiative
             owLabel.Text = "";
         }
 
-        public void OnEnableNextButton(Object sender, EnableButtonEventArgs e)
+        public void OnEnableButton(Object sender, EnableButtonEventArgs e)
         {
             if (String.Equals(e.Source, "next"))
                 nextButton.Enabled = e.Check;
@@ -81,7 +81,7 @@ namespace RollForInitiative
         {
             playerListBox.Items.Clear();
             playerListBox.Items.AddRange(e.List);
-            playerList_SelectedIndexChanged(this, EventArgs.Empty);
+            playerListBox_SelectedIndexChanged(this, EventArgs.Empty);
         }
 
 
@@ -97,7 +97,7 @@ namespace RollForInitiative
             currentPlayerLabel.Text = game1.nextPlayer();
         }
 
-        private void button12_Click(object sender, EventArgs e)  //This is the ADD A NEW PLAYER button
+        private void addButton_Click(object sender, EventArgs e)
         {
             int b1, i1;  //b1 stores base init; i1 stores total init (b1 + d6)
             string n1;
@@ -198,7 +198,7 @@ namespace RollForInitiative
             } while (x1 == null);
             return x1;
         }
-        private void playerList_SelectedIndexChanged(object sender, EventArgs e)
+        private void playerListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (playerListBox.SelectedIndex == -1)
                 disableButtons();

@@ -83,5 +83,5 @@ namespace RollForInitiative
     /// The argument is the text to check; the return value is the error message, or "" when the
     /// text is valid.
     /// </summary>
-    public delegate string InputBoxValidation(string errorMessage);
+    public delegate string InputBoxValidation(string text);
 }
