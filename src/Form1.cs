@@ -350,7 +350,7 @@ namespace RollForInitiative
             // A value of 0 leaves the score unchanged, but converge still runs and can raise an
             // alert for a score that is already high.
             if (p != 0)
-                p1.Overwatch += (int)p;
+                p1.Overwatch += p;
             // converge must run after the increase so that the 40 and 60 thresholds see the new
             // value. At 60 or above it resets the score to 0 and takes 3 from initiative.
             p1.converge();

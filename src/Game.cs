@@ -38,11 +38,10 @@ namespace RollForInitiative
         /// </summary>
         public int findInit(int baseIn, int num)
         {
-            int dice = num;
             int rollValue = 0;
             int totalInit = 0;
 
-            for (int x = System.Math.Abs(dice); x > 0; x--)
+            for (int x = Math.Abs(num); x > 0; x--)
             {
                 // The upper bound of Random.Next is exclusive, so this yields 1 to 6.
                 rollValue = rollValue + randomNumber(1, 7);
@@ -71,10 +70,7 @@ namespace RollForInitiative
 
         public Player getPlayer(int x)
         {
-            Player p1;
-            p1 = playerList[x];
-
-            return p1;
+            return playerList[x];
         }
 
         public void removePlayer(int x)

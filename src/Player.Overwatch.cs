@@ -21,7 +21,6 @@ namespace RollForInitiative
             string message;
             string caption;
             MessageBoxButtons buttons;
-            DialogResult result;
 
             Debug.WriteLine("Overwatch value: " + this.Overwatch);
             // At 60 or above, the score is cleared and both base and total drop by 3. The list is
@@ -33,7 +32,7 @@ namespace RollForInitiative
                 message = "OW has reached or exceeded 60, soft reset is required.  Take action.";
                 caption = "Matrix Alert.";
                 buttons = MessageBoxButtons.OK;
-                result = MessageBox.Show(message, caption, buttons);
+                MessageBox.Show(message, caption, buttons);
 
                 //Soft reset
                 this.Overwatch = 0;
@@ -45,7 +44,7 @@ namespace RollForInitiative
                 message = "OW is between 40 and 60.  Player must take an additional Complex Action\nand make an OW test with a threshold of 1 or suffer a 3m system reboot.\n\nRemove Topology modifier for this pass.";
                 caption = "Matrix Alert.";
                 buttons = MessageBoxButtons.OK;
-                result = MessageBox.Show(message, caption, buttons);
+                MessageBox.Show(message, caption, buttons);
             }
         }
     } //player

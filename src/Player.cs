@@ -64,9 +64,7 @@ namespace RollForInitiative
             {
                 // Subtracting in reverse gives descending order. Example: 12 against 20 gives 8,
                 // so 20 comes first.
-                int compare = c.TotalInit - TotalInit;
-
-                return compare;
+                return c.TotalInit - TotalInit;
             }
             else if (Seize && !c.Seize)
             {
